@@ -1,0 +1,26 @@
+using Melteria.Shared;
+using Melteria.Shared.Localization;
+using Volo.Abp.Application;
+using Volo.Abp.Authorization;
+using Volo.Abp.Localization;
+using Volo.Abp.Localization.ExceptionHandling;
+using Volo.Abp.Modularity;
+using Volo.Abp.Validation;
+using Volo.Abp.Validation.Localization;
+using Volo.Abp.VirtualFileSystem;
+
+namespace Melteria.Shared;
+
+/// <summary>
+/// ABP loads and initializes these modules before this one, so the domain-shared types and
+/// permission infrastructure are ready here.
+/// </summary>
+[DependsOn(
+    typeof(sharedDomainSharedModule),
+    typeof(AbpDddApplicationContractsModule),
+    typeof(AbpAuthorizationModule)
+    )]
+public class sharedApplicationContractsModule : AbpModule
+{
+
+}
