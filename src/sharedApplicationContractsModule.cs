@@ -3,11 +3,8 @@ using Melteria.Shared.Localization;
 using Volo.Abp.Application;
 using Volo.Abp.Authorization;
 using Volo.Abp.Localization;
-using Volo.Abp.Localization.ExceptionHandling;
 using Volo.Abp.Modularity;
 using Volo.Abp.Validation;
-using Volo.Abp.Validation.Localization;
-using Volo.Abp.VirtualFileSystem;
 
 namespace Melteria.Shared;
 

@@ -1,0 +1,6 @@
+namespace Melteria.Shared.Localization;
+
+public class sharedResource
+{
+
+}
