@@ -1,5 +1,7 @@
 using Melteria.Shared;
 using Melteria.Shared.Localization;
+using Melteria.Shared.UrlShorten;
+using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp.Application;
 using Volo.Abp.Authorization;
 using Volo.Abp.Localization;
@@ -19,5 +21,8 @@ namespace Melteria.Shared;
     )]
 public class sharedApplicationContractsModule : AbpModule
 {
-
+    public override void ConfigureServices(ServiceConfigurationContext context)
+    {
+        Configure<UrlShortenConfiguration>(context.Services.GetConfiguration().GetSection("UrlShorten"));
+    }
 }
