@@ -1,5 +1,4 @@
-// Stand-in for the unserved ABP packages Volo.Abp.Ddd.Application.Contracts, .Authorization,
-// .Localization and .Sms: only what the shared module uses.
+// Stand-in for the ABP packages that the registry here does not serve: only what this module uses.
 using System;
 using System.Threading.Tasks;
 using Volo.Abp.Modularity;
@@ -34,18 +33,12 @@ namespace Volo.Abp.Localization
 {
     public class LocalizableString
     {
-        public Type ResourceType { get; }
-        public string Name { get; }
-
-        private LocalizableString(Type resourceType, string name)
-        {
-            ResourceType = resourceType;
-            Name = name;
-        }
+        public Type ResourceType { get; private set; }
+        public string Name { get; private set; }
 
         public static LocalizableString Create<TResource>(string name)
         {
-            return new LocalizableString(typeof(TResource), name);
+            return new LocalizableString { ResourceType = typeof(TResource), Name = name };
         }
     }
 }

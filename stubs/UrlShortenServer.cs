@@ -1,5 +1,4 @@
-// Stand-in for the link-shortening service, which cannot be had here: POST {prefix}shorten with the
-// bearer token gets {"link": ...}, a numbered link under the prefix; a missing or wrong token, 401.
+// Stand-in for the link-shortening service: answers {"link": ...} to the right bearer token, else 401.
 using System;
 using System.Net;
 using System.Text.Json;
@@ -21,11 +20,11 @@ public class UrlShortenServer : IDisposable
         Task.Run(Serve);
     }
 
-    private async Task Serve()
+    private void Serve()
     {
         while (true)
         {
-            var context = await _listener.GetContextAsync();
+            var context = _listener.GetContext();
             if (context.Request.Headers["Authorization"] != "Bearer " + _token)
             {
                 context.Response.StatusCode = 401;
